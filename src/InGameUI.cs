@@ -925,9 +925,9 @@ public class InGameUI : MonoBehaviour
 			forRayCast ();
 		}
 
-        // Shows scoreCounter. Score is a separate field and is what gets added to the saved
+        // Shows Score, the value that the score buttons change and that is added to the saved
         // earnings.
-        LevelScore.text = scoreCounter.ToString();
+        LevelScore.text = Score.ToString();
         // The clock only runs between StartOk and the first pause or end dialog; the flags are
         // static, so they persist across scene loads.
         if (!isGameOver && !isGamePaused && isGameStart)
@@ -941,9 +941,9 @@ public class InGameUI : MonoBehaviour
             TimeTaken += Time.deltaTime;
             // Both int copies truncate toward zero. Example: 125.7 becomes 125.
             TotalTime = (int)TotalGameTime;
-            // Minutes are floored and seconds use the remainder with two digits. Example: 125.7
-            // gives 2 and 5.7, shown as "2:06" because the format rounds.
-            string minutes = string.Format("{0:0}:{1:00}", Mathf.Floor(TotalGameTime / 60), TotalGameTime % 60);
+            // Minutes and seconds come from the whole seconds left. Example: 125.7 gives 2 and 5,
+            // shown as "2:05"; just below zero it shows "0:00".
+            string minutes = string.Format("{0:0}:{1:00}", Mathf.Floor(TotalTime / 60), TotalTime % 60);
 
             TotalRtime = (int)TimeTaken;
 
@@ -1076,12 +1076,13 @@ public class InGameUI : MonoBehaviour
     }
        
     /// <summary>
-    /// Resume has no guard. It always restores time, the UI and the active-run flags, even if the
-    /// 2-second freeze has not fired yet. That pending freeze stays scheduled.
+    /// Resume has no guard. It always restores time, the UI and the active-run flags, and cancels
+    /// the 2-second freeze of BtnPause if it has not fired yet.
     /// </summary>
     public void BtnResume()
     {
 		aud.PlayOneShot (clp);
+		CancelInvoke ("TimeScaleZero");
         Pauseanim.SetBool("NoExit", true);
         Pauseanim.SetBool("Exit", false);
 		rcccan.GetComponent<Canvas>().enabled = true;
