@@ -36,16 +36,22 @@ public abstract class SceneTest : IDisposable
 		return Scene.Find(name).activeSelf;
 	}
 
-	/// <summary>Whether the log holds that line, which it then forgets.</summary>
+	/// <summary>Whether the log holds that line; the log is then forgotten.</summary>
 	protected static bool Logged(string line)
 	{
+		Dispose();
 		bool found = Engine.Log.Contains(line);
 		Engine.Log.Clear();
 		return found;
 	}
 
-	public void Dispose()
+	static void Dispose()
 	{
 		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("error"));
+	}
+
+	void IDisposable.Dispose()
+	{
+		Dispose();
 	}
 }
