@@ -39,19 +39,19 @@ public abstract class SceneTest : IDisposable
 	/// <summary>Whether the log holds that line; the log is then forgotten.</summary>
 	protected static bool Logged(string line)
 	{
-		Dispose();
+		NoErrorLogged();
 		bool found = Engine.Log.Contains(line);
 		Engine.Log.Clear();
 		return found;
 	}
 
-	static void Dispose()
+	static void NoErrorLogged()
 	{
 		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("error"));
 	}
 
 	void IDisposable.Dispose()
 	{
-		Dispose();
+		NoErrorLogged();
 	}
 }
