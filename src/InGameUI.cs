@@ -152,97 +152,97 @@ public class InGameUI : MonoBehaviour
                 rcccan.GetComponent<Canvas>().enabled = true;
 				aud.PlayOneShot (success);
 				// Levels 3 to 10 use listlevel1 to listlevel8, so the list array is the level
-				// number minus 2. Each branch shows the entry at index ab, which pickGoods has
-				// just advanced. Example: level 5 with ab 3 shows listlevel3[3].
+				// number minus 2. Each branch shows the entry at index goodsIndex, which pickGoods has
+				// just advanced. Example: level 5 with goodsIndex 3 shows listlevel3[3].
 				if(PlayerPrefs.GetInt("Level")==3)
 				{
 					Invoke ("marketcameraOFF",0.37f);
-					// Each ab test only lets through indices the level has a camera pose for, so
-					// an ab past the last pose shows nothing.
-					if (ab == 0) {
+					// Each goodsIndex test only lets through indices the level has a camera pose for, so
+					// an goodsIndex past the last pose shows nothing.
+					if (goodsIndex == 0) {
 
-						listlevel1 [ab].SetActive (true);
+						listlevel1 [goodsIndex].SetActive (true);
 					}
-					if (ab == 1) {
+					if (goodsIndex == 1) {
 
-						listlevel1 [ab].SetActive (true);
+						listlevel1 [goodsIndex].SetActive (true);
 					}
-					if (ab == 2) {
+					if (goodsIndex == 2) {
 
-						listlevel1 [ab].SetActive (true);
+						listlevel1 [goodsIndex].SetActive (true);
 					}
 				}
 				if(PlayerPrefs.GetInt("Level")==4)
 				{
 					Invoke ("marketcameraOFF",0.37f);
-					if (ab == 0) {
+					if (goodsIndex == 0) {
 
-						listlevel2 [ab].SetActive (true);
+						listlevel2 [goodsIndex].SetActive (true);
 					}
-					if (ab == 1) {
+					if (goodsIndex == 1) {
 
-						listlevel2 [ab].SetActive (true);
+						listlevel2 [goodsIndex].SetActive (true);
 					}
-					if (ab == 2) {
+					if (goodsIndex == 2) {
 
-						listlevel2 [ab].SetActive (true);
+						listlevel2 [goodsIndex].SetActive (true);
 					}
-					if (ab == 3) {
+					if (goodsIndex == 3) {
 
-						listlevel2 [ab].SetActive (true);
+						listlevel2 [goodsIndex].SetActive (true);
 					}
 				}
 				if(PlayerPrefs.GetInt("Level")==5)
 				{
 					Invoke ("marketcameraOFF",0.37f);
-					if (ab == 0) {
+					if (goodsIndex == 0) {
 
-						listlevel3 [ab].SetActive (true);
+						listlevel3 [goodsIndex].SetActive (true);
 					}
-					if (ab == 1) {
+					if (goodsIndex == 1) {
 
-						listlevel3 [ab].SetActive (true);
+						listlevel3 [goodsIndex].SetActive (true);
 					}
-					if (ab == 2) {
+					if (goodsIndex == 2) {
 
-						listlevel3 [ab].SetActive (true);
+						listlevel3 [goodsIndex].SetActive (true);
 					}
-					if (ab == 3) {
+					if (goodsIndex == 3) {
 
-						listlevel3 [ab].SetActive (true);
+						listlevel3 [goodsIndex].SetActive (true);
 					}
-					if (ab == 4) {
+					if (goodsIndex == 4) {
 
-						listlevel3 [ab].SetActive (true);
+						listlevel3 [goodsIndex].SetActive (true);
 					}
 				}
 
 				if(PlayerPrefs.GetInt("Level")==6)
 				{
 					Invoke ("marketcameraOFF",0.37f);
-					if (ab == 0) {
+					if (goodsIndex == 0) {
 
-						listlevel4 [ab].SetActive (true);
+						listlevel4 [goodsIndex].SetActive (true);
 					}
-					if (ab == 1) {
+					if (goodsIndex == 1) {
 
-						listlevel4 [ab].SetActive (true);
+						listlevel4 [goodsIndex].SetActive (true);
 					}
-					if (ab == 2) {
+					if (goodsIndex == 2) {
 
-						listlevel4 [ab].SetActive (true);
+						listlevel4 [goodsIndex].SetActive (true);
 					}
-					if (ab == 3) {
+					if (goodsIndex == 3) {
 
-						listlevel4 [ab].SetActive (true);
+						listlevel4 [goodsIndex].SetActive (true);
 					}
-					if (ab == 4) {
+					if (goodsIndex == 4) {
 
-						listlevel4 [ab].SetActive (true);
+						listlevel4 [goodsIndex].SetActive (true);
 					}
-					if (ab == 5) {
+					if (goodsIndex == 5) {
 
-						listlevel4 [ab].SetActive (true);
+						listlevel4 [goodsIndex].SetActive (true);
 					}
 
 				}
@@ -250,62 +250,62 @@ public class InGameUI : MonoBehaviour
 				if(PlayerPrefs.GetInt("Level")==7)
 				{
 					Invoke ("marketcameraOFF",0.37f);
-					if (ab == 0) {
+					if (goodsIndex == 0) {
 
-						listlevel5 [ab].SetActive (true);
+						listlevel5 [goodsIndex].SetActive (true);
 					}
-					if (ab == 1) {
+					if (goodsIndex == 1) {
 
-						listlevel5 [ab].SetActive (true);
+						listlevel5 [goodsIndex].SetActive (true);
 					}
-					if (ab == 2) {
+					if (goodsIndex == 2) {
 
-						listlevel5 [ab].SetActive (true);
+						listlevel5 [goodsIndex].SetActive (true);
 					}
-					if (ab == 3) {
+					if (goodsIndex == 3) {
 
-						listlevel5 [ab].SetActive (true);
+						listlevel5 [goodsIndex].SetActive (true);
 					}
-					if (ab == 4) {
+					if (goodsIndex == 4) {
 
-						listlevel5 [ab].SetActive (true);
+						listlevel5 [goodsIndex].SetActive (true);
 					}
-					if (ab == 5) {
+					if (goodsIndex == 5) {
 
-						listlevel5 [ab].SetActive (true);
+						listlevel5 [goodsIndex].SetActive (true);
 					}
 
 				}
 				if(PlayerPrefs.GetInt("Level")==8)
 				{
 					Invoke ("marketcameraOFF",0.37f);
-					if (ab == 0) {
+					if (goodsIndex == 0) {
 
-						listlevel6 [ab].SetActive (true);
+						listlevel6 [goodsIndex].SetActive (true);
 					}
-					if (ab == 1) {
+					if (goodsIndex == 1) {
 
-						listlevel6 [ab].SetActive (true);
+						listlevel6 [goodsIndex].SetActive (true);
 					}
-					if (ab == 2) {
+					if (goodsIndex == 2) {
 
-						listlevel6 [ab].SetActive (true);
+						listlevel6 [goodsIndex].SetActive (true);
 					}
-					if (ab == 3) {
+					if (goodsIndex == 3) {
 
-						listlevel6 [ab].SetActive (true);
+						listlevel6 [goodsIndex].SetActive (true);
 					}
-					if (ab == 4) {
+					if (goodsIndex == 4) {
 
-						listlevel6 [ab].SetActive (true);
+						listlevel6 [goodsIndex].SetActive (true);
 					}
-					if (ab == 5) {
+					if (goodsIndex == 5) {
 
-						listlevel6 [ab].SetActive (true);
+						listlevel6 [goodsIndex].SetActive (true);
 					}
-					if (ab == 6) {
+					if (goodsIndex == 6) {
 
-						listlevel6 [ab].SetActive (true);
+						listlevel6 [goodsIndex].SetActive (true);
 					}
 
 				}
@@ -313,33 +313,33 @@ public class InGameUI : MonoBehaviour
 				if(PlayerPrefs.GetInt("Level")==9)
 				{
 					Invoke ("marketcameraOFF",0.37f);
-					if (ab == 0) {
+					if (goodsIndex == 0) {
 
-						listlevel7 [ab].SetActive (true);
+						listlevel7 [goodsIndex].SetActive (true);
 					}
-					if (ab == 1) {
+					if (goodsIndex == 1) {
 
-						listlevel7 [ab].SetActive (true);
+						listlevel7 [goodsIndex].SetActive (true);
 					}
-					if (ab == 2) {
+					if (goodsIndex == 2) {
 
-						listlevel7 [ab].SetActive (true);
+						listlevel7 [goodsIndex].SetActive (true);
 					}
-					if (ab == 3) {
+					if (goodsIndex == 3) {
 
-						listlevel7 [ab].SetActive (true);
+						listlevel7 [goodsIndex].SetActive (true);
 					}
-					if (ab == 4) {
+					if (goodsIndex == 4) {
 
-						listlevel7 [ab].SetActive (true);
+						listlevel7 [goodsIndex].SetActive (true);
 					}
-					if (ab == 5) {
+					if (goodsIndex == 5) {
 
-						listlevel7 [ab].SetActive (true);
+						listlevel7 [goodsIndex].SetActive (true);
 					}
-					if (ab == 6) {
+					if (goodsIndex == 6) {
 
-						listlevel7 [ab].SetActive (true);
+						listlevel7 [goodsIndex].SetActive (true);
 					}
 
 				}
@@ -348,45 +348,45 @@ public class InGameUI : MonoBehaviour
                     if (PlayerPrefs.GetInt("Level") == 10)
                     {
                         Invoke("marketcameraOFF", 0.37f);
-                        if (ab == 0)
+                        if (goodsIndex == 0)
                         {
 
-                            listlevel8[ab].SetActive(true);
+                            listlevel8[goodsIndex].SetActive(true);
                         }
-                        if (ab == 1)
+                        if (goodsIndex == 1)
                         {
 
-                            listlevel8[ab].SetActive(true);
+                            listlevel8[goodsIndex].SetActive(true);
                         }
-                        if (ab == 2)
+                        if (goodsIndex == 2)
                         {
 
-                            listlevel8[ab].SetActive(true);
+                            listlevel8[goodsIndex].SetActive(true);
                         }
-                        if (ab == 3)
+                        if (goodsIndex == 3)
                         {
 
-                            listlevel8[ab].SetActive(true);
+                            listlevel8[goodsIndex].SetActive(true);
                         }
-                        if (ab == 4)
+                        if (goodsIndex == 4)
                         {
 
-                            listlevel8[ab].SetActive(true);
+                            listlevel8[goodsIndex].SetActive(true);
                         }
-                        if (ab == 5)
+                        if (goodsIndex == 5)
                         {
 
-                            listlevel8[ab].SetActive(true);
+                            listlevel8[goodsIndex].SetActive(true);
                         }
-                        if (ab == 6)
+                        if (goodsIndex == 6)
                         {
 
-                            listlevel8[ab].SetActive(true);
+                            listlevel8[goodsIndex].SetActive(true);
                         }
-                        if (ab == 7)
+                        if (goodsIndex == 7)
                         {
 
-                            listlevel8[ab].SetActive(true);
+                            listlevel8[goodsIndex].SetActive(true);
                         }
                     }
 
@@ -400,10 +400,10 @@ public class InGameUI : MonoBehaviour
 	/// Index of the current shop pickup. It starts at -1, so the first pickGoods call makes it 0.
 	/// Start resets it for each scene.
 	/// </summary>
-	int ab=-1;
+	int goodsIndex=-1;
 	/// <summary>
 	/// Moves parkingcameras[0] to the fixed pose for the next item of this level's shopping list
-	/// and raises its depth so it draws on top. Each call advances ab by one, so the call order
+	/// and raises its depth so it draws on top. Each call advances goodsIndex by one, so the call order
 	/// sets which item comes next.
 	/// </summary>
 	public void pickGoods()		
@@ -416,53 +416,53 @@ public class InGameUI : MonoBehaviour
 			// to 0.
 			parkingcameras[0].depth = 5f;
 			// Incremented before the pose tests, so the first call uses pose 0.
-			ab++;
+			goodsIndex++;
 
-			if (ab == 0) {
+			if (goodsIndex == 0) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(403.48f,149.1f,-666.6f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(1.505f,-91.815f,-0.289f);
 
 			}
-			if (ab == 1) {
+			if (goodsIndex == 1) {
 
 					parkingcameras [0].transform.localPosition = new Vector3( 436.796f,149.078f,-666.206f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(1.566f,-90.471f,0.001f);
 
 			}
-			if (ab == 2) {
+			if (goodsIndex == 2) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(368.4f,148.85f,-639.35f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.642f,-91.803f,0.038f);
 
 			}
     }
-		// Level 4 has four poses (ab 0 to 3). Levels 5 to 10 have 5, 6, 6, 7, 7 and 8 poses, the
+		// Level 4 has four poses (goodsIndex 0 to 3). Levels 5 to 10 have 5, 6, 6, 7, 7 and 8 poses, the
 		// same counts forRayCast accepts.
 		if(PlayerPrefs.GetInt("Level")==4)
 		{
 			parkingcameras[0].depth = 5f;
-			ab++;
+			goodsIndex++;
 
-			if (ab == 0) {
+			if (goodsIndex == 0) {
 
 				parkingcameras [0].transform.localPosition = new Vector3(385.509f,148.94f,-709.38f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(0.717f,-89.61101f,0f);
 
 			}
-			if (ab == 1) {
+			if (goodsIndex == 1) {
 
 				parkingcameras [0].transform.localPosition = new Vector3( 421.306f,148.914f,-639.512f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(0.037f,-88.85001f,-0.001f);
 
 			}
-			if (ab == 2) {
+			if (goodsIndex == 2) {
 
 				parkingcameras [0].transform.localPosition = new Vector3(367.894f,148.945f,-667.62f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(0.287f,-85.60101f,0.315f);
 
 			}
-			if (ab == 3) {
+			if (goodsIndex == 3) {
 
 				parkingcameras [0].transform.localPosition = new Vector3( 385.7f,149.22f,-736.216f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(1.567f,-89.77701f,0f);
@@ -473,29 +473,29 @@ public class InGameUI : MonoBehaviour
 } if(PlayerPrefs.GetInt("Level")==5)
 {
 				parkingcameras[0].depth = 5f;
-				ab++;
+				goodsIndex++;
 
-				if (ab == 0) {
+				if (goodsIndex == 0) {
 
 
 					parkingcameras [0].transform.localPosition = new Vector3(386.18f,149.07f,-667.7f);
 					parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.617f,-90.27801f,0f);
 
 				}
-				if (ab == 1) {
+				if (goodsIndex == 1) {
 
 
 					parkingcameras [0].transform.localPosition = new Vector3(421.5f,149f,-695.07f);
 					parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.133f,-90.11101f,0f);
 				}
-				if (ab == 2) {
+				if (goodsIndex == 2) {
 
 
 					parkingcameras [0].transform.localPosition = new Vector3(385.75f,149.1f,-639.6f);
 					parkingcameras[0].transform.localRotation = Quaternion.Euler(0.035f,-90.276f,0f);
 
 				}
-				if (ab == 3) {
+				if (goodsIndex == 3) {
 
 
 
@@ -503,7 +503,7 @@ public class InGameUI : MonoBehaviour
 					parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.192f,-88.776f,0f);
 
 				}
-				if (ab == 4) {
+				if (goodsIndex == 4) {
 
 
 					parkingcameras [0].transform.localPosition = new Vector3( 421.33f,148.92f,-653.44f);
@@ -513,39 +513,39 @@ public class InGameUI : MonoBehaviour
 		if(PlayerPrefs.GetInt("Level")==6)
 		{
 			parkingcameras[0].depth = 5f;
-			ab++;
+			goodsIndex++;
 
-			if (ab == 0) {
+			if (goodsIndex == 0) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(403.331f,148.89f,-722.884f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(0.215f,-88.776f,0f);
 
 			}
-			if (ab == 1) {
+			if (goodsIndex == 1) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(437.05f,148.94f,-681.06f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(0.414f,-90.44501f,0f);
 			}
-			if (ab == 2) {
+			if (goodsIndex == 2) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(403.184f,149.01f,-653.327f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(1.737f,-88.276f,0f);
 
 			}
-			if (ab == 3) {
+			if (goodsIndex == 3) {
 
 		
 					parkingcameras [0].transform.localPosition = new Vector3(436.98f,148.86f,-652.92f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.394f,-89.94401f,0f);
 
 			}
-			if (ab == 4) {
+			if (goodsIndex == 4) {
 
 					parkingcameras [0].transform.localPosition = new Vector3( 385.69f,149.09f,-653.43f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(0.025f,-90.11101f,0f);
 
 			}
-			if (ab == 5) {
+			if (goodsIndex == 5) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(437.01f,148.93f,-639.12f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.26f,-88.775f,-0.5790001f);
@@ -554,38 +554,38 @@ public class InGameUI : MonoBehaviour
 		if(PlayerPrefs.GetInt("Level")==7)
 		{
 			parkingcameras[0].depth = 5f;
-			ab++;
+			goodsIndex++;
 
-			if (ab == 0) {
+			if (goodsIndex == 0) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(422.23f,149.19f,-751.29f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(0.439f,-87.942f,0f);
 
 			}
-			if (ab == 1) {
+			if (goodsIndex == 1) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(437.39f,149.31f,-750.98f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(0.7830001f,-87.942f,0f);
 			}
-			if (ab == 2) {
+			if (goodsIndex == 2) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(403.66f,149.2f,-695.42f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(0.038f,-87.942f,0f);
 
 			}
-			if (ab == 3) {
+			if (goodsIndex == 3) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(436.781f,148.931f,-708.798f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.161f,-88.994f,0.218f);
 
 			}
-			if (ab == 4) {
+			if (goodsIndex == 4) {
 
 					parkingcameras [0].transform.localPosition = new Vector3( 368.4f,148.85f,-639.35f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.642f,-91.803f,0.038f);
 
 			}
-			if (ab == 5) {
+			if (goodsIndex == 5) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(385.62f,149.04f,-722.7f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(0.034f,-88.943f,0f);
@@ -595,44 +595,44 @@ public class InGameUI : MonoBehaviour
 		if(PlayerPrefs.GetInt("Level")==8)
 		{
 			parkingcameras[0].depth = 5f;
-			ab++;
+			goodsIndex++;
 
-			if (ab == 0) {
+			if (goodsIndex == 0) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(368.119f,148.978f,-681.415f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.587f,-89.979f,0f);
 			}
-			if (ab == 1) {
+			if (goodsIndex == 1) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(421.88f,148.86f,-667.75f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(0.093f,-89.479f,0f);
 
 			}
-			if (ab == 2) {
+			if (goodsIndex == 2) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(422.08f,148.8f,-709.64f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.093f,-87.47601f,0f);
 
 			}
-			if (ab == 3) {
+			if (goodsIndex == 3) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(385.86f,148.98f,-681.37f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.031f,-89.479f,0f);
 
 			}
-			if (ab == 4) {
+			if (goodsIndex == 4) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(385.509f,148.94f,-709.38f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(0.717f,-89.61101f,0f);
 
 			}
-			if (ab == 5) {
+			if (goodsIndex == 5) {
 
 					parkingcameras [0].transform.localPosition = new Vector3( 436.88f,148.94f,-722.54f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.535f,-90.146f,0f);
 
 			}
-			if (ab == 6) {
+			if (goodsIndex == 6) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(368.567f,149.17f,-710.23f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.799f,-87.81001f,0f);
@@ -643,44 +643,44 @@ public class InGameUI : MonoBehaviour
 		if(PlayerPrefs.GetInt("Level")==9)
 		{
 			parkingcameras[0].depth = 5f;
-			ab++;
+			goodsIndex++;
 
-			if (ab == 0) {
+			if (goodsIndex == 0) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(436.796f,149.078f,-666.206f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(1.566f,-90.471f,0.001f);
 
 			}
-			if (ab == 1) {
+			if (goodsIndex == 1) {
 					parkingcameras [0].transform.localPosition = new Vector3( 403.48f,149.1f,-666.6f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(1.505f,-91.815f,-0.289f);
 
 			}
-			if (ab == 2) {
+			if (goodsIndex == 2) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(437.39f,149.31f,-750.98f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(0.7830001f,-87.942f,0f);
 
 			}
-			if (ab == 3) {
+			if (goodsIndex == 3) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(403.54f,149.07f,-709f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.408f,-89.979f,0f);
 
 			}
-			if (ab == 4) {
+			if (goodsIndex == 4) {
 
 					parkingcameras [0].transform.localPosition = new Vector3( 385.75f,149.1f,-639.6f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(0.035f,-90.276f,0f);
 
 			}
-			if (ab == 5) {
+			if (goodsIndex == 5) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(422.12f,149.03f,-681.73f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.356f,-89.979f,0f);
 
 			}
-			if (ab == 6) {
+			if (goodsIndex == 6) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(385.843f,148.866f,-750.364f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.097f,-90.146f,0f);
@@ -691,51 +691,51 @@ public class InGameUI : MonoBehaviour
 		if(PlayerPrefs.GetInt("Level")==10)
 		{
 			parkingcameras[0].depth = 5f;
-			ab++;
+			goodsIndex++;
 
-			if (ab == 0) {
+			if (goodsIndex == 0) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(421.5f,149f,-695.07f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.133f,-90.11101f,0f);
 
 			}
-			if (ab == 1) {
+			if (goodsIndex == 1) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(403.184f,149.01f,-653.327f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(1.737f,-88.276f,0f);
 			}
-			if (ab == 2) {
+			if (goodsIndex == 2) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(367.49f,148.92f,-722.35f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.192f,-88.776f,0f);
 
 			}
-			if (ab == 3) {
+			if (goodsIndex == 3) {
 
 
 					parkingcameras [0].transform.localPosition = new Vector3(367.894f,148.945f,-667.62f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(0.287f,-85.60101f,0.315f);
 
 			}
-			if (ab == 4) {
+			if (goodsIndex == 4) {
 
 					parkingcameras [0].transform.localPosition = new Vector3( 385.7f,149.22f,-736.216f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(1.567f,-89.77701f,0f);
 
 			}
-			if (ab == 5) {
+			if (goodsIndex == 5) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(437.05f,148.94f,-681.06f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(0.414f,-90.44501f,0f);
 			}
-			if (ab == 6) {
+			if (goodsIndex == 6) {
 
 					parkingcameras [0].transform.localPosition = new Vector3( 436.98f,148.86f,-652.92f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.394f,-89.94401f,0f);
 
 			}
 
-			if (ab == 7) {
+			if (goodsIndex == 7) {
 
 					parkingcameras [0].transform.localPosition = new Vector3(421.33f,148.92f,-653.44f);
 				parkingcameras[0].transform.localRotation = Quaternion.Euler(-0.036f,-89.277f,0f);
@@ -759,7 +759,7 @@ public class InGameUI : MonoBehaviour
         // Limits the main camera to 100 units.
         Camera.main.farClipPlane = 100;
         // Resets the shop index so pickGoods begins at item 0 in this scene.
-        ab=-1;
+        goodsIndex=-1;
 		marketcamera.SetActive(false);
 		// Both helper characters start at fixed local positions. secondParking moves them back to
 		// these same positions before each walk.
