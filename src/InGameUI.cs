@@ -943,11 +943,10 @@ public class InGameUI : MonoBehaviour
             TotalTime = (int)TotalGameTime;
             // Minutes and seconds come from the whole seconds left. Example: 125.7 gives 2 and 5,
             // shown as "2:05"; just below zero it shows "0:00".
-            string minutes = string.Format("{0:0}:{1:00}", Mathf.Floor(TotalTime / 60), TotalTime % 60);
+            TimeRemaining.text = string.Format("{0:0}:{1:00}", TotalTime / 60, TotalTime % 60);
 
             TotalRtime = (int)TimeTaken;
 
-            TimeRemaining.text = minutes;
 
 
             // The time-up check runs only inside the active-run guard, and DiaTimeUp checks the
