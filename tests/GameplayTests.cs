@@ -1,8 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>One short test a job of the plan, through InGameUI as the example joins it.</summary>
-public class JobTests : SceneTest
+/// <summary>One short test for each thing the in-game UI does, through InGameUI as the example joins it.</summary>
+public class GameplayTests : SceneTest
 {
 	[Fact]
 	public void LevelSetUpShowsTheLevelsCarGoodsParkingAndHidesTheExtras()
