@@ -288,14 +288,6 @@ namespace UnityEngine
 		}
 	}
 
-	public static class Mathf
-	{
-		public static float Floor(float f)
-		{
-			return (float)Math.Floor(f);
-		}
-	}
-
 	public class Camera : Behaviour
 	{
 		public float depth;
